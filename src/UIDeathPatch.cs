@@ -7,6 +7,15 @@ using UnityEngine.UI;
 
 namespace LocationBasedBeds
 {
+    [BepInPlugin("LocationBasedBeds", "Location Based Beds", "1.0.0")]
+    public class Plugin : BaseUnityPlugin
+    {
+        public void Awake()
+        {
+            new Harmony("LocationBasedBeds").PatchAll();
+        }
+    }
+
     [HarmonyPatch]
     public static class UIDeathPatch
     {
