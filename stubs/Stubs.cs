@@ -6,7 +6,7 @@ using UnityEngine.UI;
 namespace BepInEx
 {
     public class BepInPlugin : System.Attribute { public BepInPlugin(string guid, string name, string version) { } }
-    public class BaseUnityPlugin : MonoBehaviour { }
+    public class BaseUnityPlugin : MonoBehaviour;
 }
 
 namespace UnityEngine
@@ -28,7 +28,7 @@ namespace UnityEngine
 namespace UnityEngine.UI
 {
     public class Text : MonoBehaviour { public string text; }
-    public class Button : MonoBehaviour { }
+    public class Button : MonoBehaviour;
 }
 
 public class Location { public string locationName; public Transform mapLocator; }
