@@ -60,8 +60,10 @@ namespace LocationBasedBeds
                 // label unchanged.
                 var btn = interactBtns[i];
                 var loc = FindClosestLocation(bed.transform.position);
-                // If no locations exist, loc is null and this throws.
-                btn.GetComponentInChildren<Text>().text = loc.locationName;
+                if (loc != null)
+                {
+                    btn.GetComponentInChildren<Text>().text = loc.locationName;
+                }
             }
         }
     }
