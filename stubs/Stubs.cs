@@ -50,7 +50,6 @@ public class Mainframe
 public class UIDeath
 {
     public List<Button> InteractBtns = new();
-    // One button per bed, labelled Bed.
     public void Open()
     {
         foreach (var bed in WorldScene.code.Beds)
